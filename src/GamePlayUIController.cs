@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GamePlayUIController : MonoBehaviour
+{
+    public Text shotText;
+
+    public void ShowShotText(string text)
+    {
+        shotText.text = text;
+    }
+}
