@@ -1,7 +1,8 @@
-// Does the engine's part: loads the scene and, as a bullet's raycast would, calls OnHit on the part it hits.
+// Does the engine's part: loads the scene, calls each part script's Start and, as a bullet's raycast would, calls OnHit on the part it hits.
 // Start: dotnet run --project example -- LEVEL TAG SHOT...   (SHOT is head, body or leg)
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -39,7 +40,9 @@ public class Scene
         GameObject gameObject = new GameObject(part);
         gameObject.transform.parent = model.transform;
         gameObject.AddComponent<BoxCollider>();
-        gameObject.AddComponent<T>().RootObject = root;
+        T script = gameObject.AddComponent<T>();
+        script.RootObject = root;
+        typeof(T).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(script, null);
         parts[part] = gameObject;
     }
 

@@ -10,7 +10,7 @@ public class Hit_Body : AS_BulletHiter
 	{
 
 	}
-	private void start()
+	private void Start()
 	{
 		lvlNo = PlayerPrefs.GetInt("LevelNo");	
 	}
@@ -40,7 +40,7 @@ public class Hit_Body : AS_BulletHiter
 						}
 						else {
 							RootObject.GetComponent<Animation>().wrapMode = WrapMode.Once;
-							RootObject.GetComponent<Animation>().Play("headshot",PlayMode.StopAll);
+							RootObject.GetComponent<Animation>().Play("bodyshot",PlayMode.StopAll);
 						}
 				}
 				else

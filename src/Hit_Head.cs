@@ -9,7 +9,7 @@ public class Hit_Head : AS_BulletHiter {
 
     }
 
-    private void start()
+    private void Start()
     {
         lvlNo = PlayerPrefs.GetInt("LevelNo");
         Debug.Log(lvlNo);

@@ -8,7 +8,7 @@ public class Hit_Normal : AS_BulletHiter {
     {
 		
     }
-    private void start()
+    private void Start()
     {
         lvlNo = PlayerPrefs.GetInt("LevelNo");
     }
